@@ -99,9 +99,7 @@ public class RCC_CameraConfig : MonoBehaviour {
         }
 
         // Max extent.
-        var max_Extent = Mathf.Max(combinedBounds.extents.x, combinedBounds.extents.y, combinedBounds.extents.z);
-
-        return max_Extent;
+        return Mathf.Max(combinedBounds.extents.x, combinedBounds.extents.y, combinedBounds.extents.z);
 
     }
 
